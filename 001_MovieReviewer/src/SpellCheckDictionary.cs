@@ -1,0 +1,23 @@
+namespace MovieReviewer
+{
+    /// <summary>
+    /// Base for word-list dictionaries. Subclasses must assign _dictionary in their constructor
+    /// before IsCorrect is called.
+    /// </summary>
+    public abstract class SpellCheckDictionary : ISpellCheckDictionary
+    {
+        protected WordDictionary _dictionary;
+
+        public virtual bool IsCorrect(string word)
+        {
+            if (!IsWord(word)) return true;
+            // The lookup is an exact, case-sensitive match against the loaded list.
+            return _dictionary.Contains(word);
+        }
+
+        private bool IsWord(string text)
+        {
+            return true;
+        }
+    }
+}
