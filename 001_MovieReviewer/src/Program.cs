@@ -4,13 +4,15 @@ namespace MovieReviewer
 {
     class Program
     {
+        private static Container _container;
+
         static void Main(string[] args)
         {
             // The container must be configured before the first GetInstance call.
             initializeContainer();
 
             var review = string.Empty;
-            var generator = ObjectFactory.GetInstance<SpellCheckOutputGenerator>();
+            var generator = _container.GetInstance<SpellCheckOutputGenerator>();
 
             // The test runs only after each review is processed, so the line "end" is itself
             // checked and printed before the loop exits.
@@ -24,12 +26,12 @@ namespace MovieReviewer
 
         private static void initializeContainer()
         {
-            ObjectFactory.Initialize(o =>
+            _container = new Container(o =>
             {
                 // Which dictionary is used, and therefore where words load from, is decided here.
-                o.ForRequestedType<ISpellCheckDictionary>().TheDefaultIsConcreteType<EnglishDictionary>();
-                o.ForRequestedType<ISpellChecker>().TheDefaultIsConcreteType<SpellChecker>();
-                o.ForRequestedType<SpellCheckOutputGenerator>().TheDefaultIsConcreteType<SpellCheckOutputGenerator>();
+                o.For<ISpellCheckDictionary>().Use<EnglishDictionary>();
+                o.For<ISpellChecker>().Use<SpellChecker>();
+                o.For<SpellCheckOutputGenerator>().Use<SpellCheckOutputGenerator>();
             });
         }
     }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MovieReviewer;
 using NUnit.Framework;
-using NUnit.Framework.SyntaxHelpers;
 using Rhino.Mocks;
 
 namespace UnitTests
@@ -35,8 +34,9 @@ namespace UnitTests
             var generator = new SpellCheckOutputGenerator(checker);
             var output = generator.GenerateOutputFor("My review");
             // The report must open with two blank lines and then the "Errors:" heading, each line
-            // ending in CR LF.
-            StringAssert.StartsWith("\r\n\r\nErrors:\r\n", output);
+            // ending in the platform's newline.
+            var newLine = System.Environment.NewLine;
+            StringAssert.StartsWith(newLine + newLine + "Errors:" + newLine, output);
             StringAssert.Contains("incorrect", output);
             StringAssert.Contains("second", output);
             // The input text "My review" is never flagged, so its word must not leak into the

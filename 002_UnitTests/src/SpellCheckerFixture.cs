@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MovieReviewer;
 using NUnit.Framework;
-using NUnit.Framework.SyntaxHelpers;
 using Rhino.Mocks;
 
 namespace UnitTests
