@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
+using System.Net;
+using System.Text;
 
 namespace MovieReviewer
 {
@@ -34,7 +37,17 @@ namespace MovieReviewer
 
         public void LoadFromWebService()
         {
-            throw new NotImplementedException();
+            // The service at the "dictionaryWebService" app setting answers with one word per
+            // line, as the file read by LoadFrom holds them.
+            using (var client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                var words = client.DownloadString(ConfigurationManager.AppSettings["dictionaryWebService"]);
+
+                foreach(var word in words.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None))
+                {
+                    _dictionary.Add(word);
+                }
+            }
         }
     }
 }
