@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace MovieReviewer
 {
@@ -19,7 +20,8 @@ namespace MovieReviewer
             }
 
             List<DocumentPosition> incorrectWords = new List<DocumentPosition>();
-            IEnumerable<string> words = this.ParseWords(review);
+            // Each distinct word is checked once, because one check reports every position of it.
+            IEnumerable<string> words = this.ParseWords(review).Distinct();
             foreach (string word in words)
             {
                 if (!dictionary.IsCorrect(word))

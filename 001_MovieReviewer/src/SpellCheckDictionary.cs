@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace MovieReviewer
 {
     /// <summary>
@@ -17,7 +19,8 @@ namespace MovieReviewer
 
         private bool IsWord(string text)
         {
-            return true;
+            // Text that holds no letter, such as an empty entry or a number, is not a word.
+            return text.Any(char.IsLetter);
         }
     }
 }

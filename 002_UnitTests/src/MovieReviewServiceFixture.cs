@@ -11,10 +11,14 @@ namespace UnitTests
     public class MovieReviewServiceFixture
     {
         [Test]
-        public void Should_check_english_reviews_against_the_word_list()
+        public void Should_report_each_misspelled_english_word_once_at_each_position()
         {
-            var positions = new MovieReviewService().SpellCheckReview("the movie was teh best", "en");
-            Assert.That(positions.Select(p => p.Word + " at " + p.Start), Is.EqualTo(new[] { "teh at 14" }));
+            var service = new MovieReviewService();
+            // Entries that hold no letter are not words, so they are never reported.
+            Assert.That(service.SpellCheckReview("", "en"), Is.Empty);
+            Assert.That(service.SpellCheckReview("2 stars", "en"), Is.Empty);
+            var positions = service.SpellCheckReview("teh cat saw teh dog", "en");
+            Assert.That(positions.Select(p => p.Start), Is.EqualTo(new[] { 0, 12 }));
         }
 
         [Test]
