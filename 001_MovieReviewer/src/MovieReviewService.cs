@@ -42,7 +42,7 @@ namespace MovieReviewer
             string target = " " + word + " ";
             string paddedReview = " " + review + " ";
             List<DocumentPosition> result = new List<DocumentPosition>();
-            int index = paddedReview.IndexOf(target, 0, StringComparison.InvariantCultureIgnoreCase);
+            int index = paddedReview.IndexOf(target, 0, StringComparison.Ordinal);
 
             while (index != -1)
             {
@@ -54,7 +54,7 @@ namespace MovieReviewer
 
                 // Resuming at index + 1 lets adjacent repeats share one space, so both copies of
                 // "teh teh" are found.
-                index = paddedReview.IndexOf(target, index + 1, StringComparison.InvariantCultureIgnoreCase);
+                index = paddedReview.IndexOf(target, index + 1, StringComparison.Ordinal);
                 result.Add(position);
             }
 

@@ -15,11 +15,11 @@ namespace MovieReviewer
             var generator = _container.GetInstance<SpellCheckOutputGenerator>();
 
             // The test runs only after each review is processed, so the line "end" is itself
-            // checked and printed before the loop exits.
+            // checked and printed before the loop exits. The end of the input counts as "end".
             while(review != "end")
             {
                 System.Console.Write("Enter review ('end' to exit): ");
-                review = System.Console.ReadLine();
+                review = System.Console.ReadLine() ?? "end";
                 System.Console.WriteLine(generator.GenerateOutputFor(review));
             }
         }

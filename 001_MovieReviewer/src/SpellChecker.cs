@@ -28,8 +28,7 @@ namespace MovieReviewer
 
                 if (!_dictionary.IsCorrect(word))
                 {
-                    // Positions are found by a case-insensitive search, separate from the
-                    // dictionary lookup.
+                    // Positions are found by a case-sensitive search, as the dictionary lookup is.
                     response.AddRange(GetAllPositionsOfWord(review, word));
                 }
                 alreadyChecked.Add(word);
@@ -48,7 +47,7 @@ namespace MovieReviewer
             // The padding shifts the index by one, so a match lands on the space before the word.
             // That is exactly the word's start in the unpadded review. For "teh cat", " teh " is
             // found at 0, and 't' sits at 0 in the review.
-            var index = text.IndexOf(word2, 0, StringComparison.InvariantCultureIgnoreCase);
+            var index = text.IndexOf(word2, 0, StringComparison.Ordinal);
 
             while (index != -1)
             {
@@ -60,7 +59,7 @@ namespace MovieReviewer
                 };
                 // Searching from index + 1 lets adjacent repeats share a space. In "a a", the
                 // second " a " is found at 2.
-                index = text.IndexOf(word2, index + 1, StringComparison.InvariantCultureIgnoreCase);
+                index = text.IndexOf(word2, index + 1, StringComparison.Ordinal);
                 response.Add(position);
             }
 

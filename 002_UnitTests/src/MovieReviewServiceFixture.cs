@@ -19,6 +19,9 @@ namespace UnitTests
             Assert.That(service.SpellCheckReview("2 stars", "en"), Is.Empty);
             var positions = service.SpellCheckReview("teh cat saw teh dog", "en");
             Assert.That(positions.Select(p => p.Start), Is.EqualTo(new[] { 0, 12 }));
+            // Each capitalisation is reported only where it stands.
+            positions = service.SpellCheckReview("Teh cat saw teh dog", "en");
+            Assert.That(positions.Select(p => p.Word + " at " + p.Start), Is.EqualTo(new[] { "Teh at 0", "teh at 12" }));
         }
 
         [Test]

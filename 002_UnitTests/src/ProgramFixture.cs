@@ -14,7 +14,7 @@ namespace UnitTests
             var input = Console.In;
             var output = Console.Out;
             var printed = new StringWriter();
-            Console.SetIn(new StringReader("the movie was teh best\nend\n"));
+            Console.SetIn(new StringReader("the movie was teh best\nTeh movie was teh best\nend\n"));
             Console.SetOut(printed);
             try
             {
@@ -27,6 +27,9 @@ namespace UnitTests
             }
 
             StringAssert.Contains("Errors:" + Environment.NewLine + "Word: teh in position 14", printed.ToString());
+            // Each capitalisation is reported only where it stands.
+            var newLine = Environment.NewLine;
+            StringAssert.Contains("Errors:" + newLine + "Word: Teh in position 0" + newLine + "Word: teh in position 14" + newLine + newLine, printed.ToString());
         }
     }
 }
