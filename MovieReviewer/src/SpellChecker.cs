@@ -41,13 +41,13 @@ namespace MovieReviewer
         {
             // Padding both strings with spaces makes only whole words match. A word at the very
             // start or end of the review still matches this way.
-            var word2 = " " + word + " ";
+            var paddedWord = " " + word + " ";
             var text = " " + review + " ";
             var response = new List<DocumentPosition>();
             // The padding shifts the index by one, so a match lands on the space before the word.
             // That is exactly the word's start in the unpadded review. For "teh cat", " teh " is
             // found at 0, and 't' sits at 0 in the review.
-            var index = text.IndexOf(word2, 0, StringComparison.Ordinal);
+            var index = text.IndexOf(paddedWord, 0, StringComparison.Ordinal);
 
             while (index != -1)
             {
@@ -59,7 +59,7 @@ namespace MovieReviewer
                 };
                 // Searching from index + 1 lets adjacent repeats share a space. In "a a", the
                 // second " a " is found at 2.
-                index = text.IndexOf(word2, index + 1, StringComparison.Ordinal);
+                index = text.IndexOf(paddedWord, index + 1, StringComparison.Ordinal);
                 response.Add(position);
             }
 
